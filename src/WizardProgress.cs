@@ -179,7 +179,8 @@ namespace Lanlavia
             {
                 ((ChecksrvLibWrapper)State).ChecksrvInstance.CheckServer();
             }
-            catch (Exception e)
+            // An abort is CancelOld's, and it has written the computer to Slow.txt already.
+            catch (Exception e) when (!(e is ThreadAbortException))
             {
                 Program.Log(e);
             }
@@ -197,7 +198,7 @@ namespace Lanlavia
                     Wrapper.ChecksrvInstance.ScriptMode = "WMIMODE";
                     Wrapper.ChecksrvInstance.CheckServer();
                 }
-                catch (Exception e)
+                catch (Exception e) when (!(e is ThreadAbortException))
                 {
                     Batch.Log(e);
                 }
