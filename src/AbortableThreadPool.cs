@@ -123,6 +123,9 @@ namespace Lanlavia
         {
             try
             {
+                // Pool threads add and remove entries under the _callbacks lock, so the walk over
+                // _threads holds it too.
+                lock (_callbacks)
                 for (int i = 0; i < _threads.Count; i++)
                 {
                     try

@@ -27,20 +27,20 @@ namespace Lanlavia
             _n = n;
         }
         /// <summary>
-        /// Signal runs only when the query succeeds. An exception is logged instead, leaving the
-        /// countdown one short for anyone waiting on it.
+        /// Signal runs when the query ends, also after a failure has been logged, so that no one
+        /// waits on the countdown for a failed domain.
         /// </summary>
         public void ThreadPoolCallback(Object threadContext)
         {
             try
             {
                 _UtilityInstance.QueryDomainsAndTrustsFromSingleDomain(_n);
-                _finished.Signal();
             }
             catch (Exception e)
             {
                 Log(e);
             }
+            _finished.Signal();
         }
         /// <summary>
         /// Same retrying append to the shared Exception.log: up to 4 attempts about 0.1 s apart,

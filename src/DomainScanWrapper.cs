@@ -28,9 +28,8 @@ namespace Lanlavia
             _n = n;
         }
         /// <summary>
-        /// The event is signalled only on success. If the search throws, the exception is logged
-        /// and the count is not decremented, so a caller waiting for the count to reach zero waits
-        /// for that missing signal.
+        /// The event is signalled when the search ends. If the search throws, the exception is
+        /// logged first, so a caller waiting for the count to reach zero is not left waiting.
         /// </summary>
         public void ThreadPoolCallback(Object threadContext)
         {
@@ -39,12 +38,12 @@ namespace Lanlavia
                 // _n is passed as the DirectoryEntry path, so it must be a path the directory
                 // service accepts.
                 _UtilityInstance.SearchForComputers(new DirectoryEntry(_n));
-                _finished.Signal();
             }
             catch (Exception e)
             {
                 Log(e);
             }
+            _finished.Signal();
         }
         public string N
         {

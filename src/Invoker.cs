@@ -35,6 +35,7 @@ namespace Lanlavia
         {
             // Replaces the dialog created in the constructor. Read InvokeDialog.FileName only
             // after Invoke returns.
+            InvokeDialog.Dispose();
             InvokeDialog = new OpenFileDialog();
             InvokeDialog.Filter = "Computer List Text File|*.txt";
             InvokeDialog.Title = "Select a Computer List Text File";

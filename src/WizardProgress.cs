@@ -68,7 +68,8 @@ namespace Lanlavia
             string strDomain = IPGlobalProperties.GetIPGlobalProperties().DomainName;
             if (ToolBox.bScanScope == 3)
             {
-                // The wrappers signal only on success, so each wait has a time limit.
+                // A directory query that never returns would hold the wait, so each wait has a
+                // time limit.
                 CountdownEvent ListFinished = new CountdownEvent(1);
                 ThreadPool.QueueUserWorkItem(new DomainListWrapper(strDomain, ListFinished, ToolBox).ThreadPoolCallback);
                 ListFinished.Wait(TimeSpan.FromSeconds(Properties.Settings.Default.WaitToEndThread));

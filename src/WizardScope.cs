@@ -25,8 +25,13 @@ namespace Lanlavia
                     // Copying is skipped when the chosen file already is Serverlist.txt next to
                     // the executable, since copying a file onto itself with overwrite would fail.
                     // If the dialog is cancelled, the existing Serverlist.txt is read as it
-                    // stands.
+                    // stands; with none yet, the page stays open.
                     File.Copy(ScopeInvoker.InvokeDialog.FileName, Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Serverlist.txt", true);
+                }
+                ScopeInvoker.InvokeDialog.Dispose();
+                if (!File.Exists(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Serverlist.txt"))
+                {
+                    return;
                 }
 
                 // Splitting on both CR and LF turns each CRLF into an empty entry, so the bag

@@ -52,6 +52,16 @@ namespace Lanlavia.Tests
         }
 
         [Fact]
+        public void TheDomainWrappersSignalEvenWhenTheDirectoryFails()
+        {
+            CountdownEvent Finished = new CountdownEvent(2);
+            new DomainListWrapper("ghost.corp.local", Finished, ToolBox).ThreadPoolCallback(null);
+            new DomainScanWrapper(ToolBox.DomainToLdap("ghost.corp.local"), Finished, ToolBox).ThreadPoolCallback(null);
+            Assert.True(Finished.IsSet);
+            Assert.True(Output.Has(Lab.Domain, "Exception.log"));
+        }
+
+        [Fact]
         public void SetComputerListDropsBlankEntriesAndRepeats()
         {
             ToolBox.NoOSList = new ConcurrentBag<string>("srv1\r\n\r\nsrv2\r\nSRV1\r\n".Split("\r\n".ToCharArray()));

@@ -157,11 +157,11 @@ namespace Lanlavia.Tests
             Assert.Contains(",\"WMIMODE\",\"True\",", Output.Read(Lab.Fqdn, "Result.csv"));
         }
 
-        [Fact]
-        public void MachineListChecksEachListedNameOnce()
+        /// <summary>
+        /// Cancels the file dialog that Machine List opens, once it shows.
+        /// </summary>
+        private static void CancelTheFileDialog()
         {
-            File.WriteAllText(Path.Combine(Lab.Bin, "Serverlist.txt"), "srv1.corp.local\n\nsrv2.corp.local\nsrv1.corp.local\n");
-            // The file dialog is cancelled, so the Serverlist.txt beside the program is read.
             new Thread(delegate ()
             {
                 for (int i = 0; i < 100; i++)
@@ -175,6 +175,20 @@ namespace Lanlavia.Tests
                     }
                 }
             }).Start();
+        }
+
+        [Fact]
+        public void MachineListChecksEachListedNameOnce()
+        {
+            // The file dialog is cancelled: with no Serverlist.txt beside the program the page
+            // stays open, and with one that file is read.
+            File.Delete(Path.Combine(Lab.Bin, "Serverlist.txt"));
+            CancelTheFileDialog();
+            Choose("Open");
+            Assert.Equal("Exit", Program.next);
+
+            File.WriteAllText(Path.Combine(Lab.Bin, "Serverlist.txt"), "srv1.corp.local\n\nsrv2.corp.local\nsrv1.corp.local\n");
+            CancelTheFileDialog();
             Choose("Open");
             Assert.Equal(2, Program.ToolBox.ComputerList.Count);
             Progress();
