@@ -78,7 +78,7 @@ namespace Lanlavia
                     }
                     
                     ToolBox = new Utility();
-                    ChecksrvLib.ChecksrvLib.ChecksrvLib strOrg;
+                    ChecksrvLib.ChecksrvLib.ChecksrvLib CheckInstance;
                     foreach (string strServer in arrServers)
                     {
                         // This skips blank entries, such as the empty one a trailing comma leaves
@@ -86,33 +86,33 @@ namespace Lanlavia
                         // "/Server".
                         if (!strServer.StartsWith("/Server", StringComparison.InvariantCultureIgnoreCase)
                         && !string.IsNullOrWhiteSpace(strServer)) {
-                                strOrg = new ChecksrvLib.ChecksrvLib.ChecksrvLib();
+                                CheckInstance = new ChecksrvLib.ChecksrvLib.ChecksrvLib();
 
-                                strOrg = SetCommonVariables(strOrg);
-                                strOrg.DebugLevel = Properties.Settings.Default.DebugLevel;
+                                CheckInstance = SetCommonVariables(CheckInstance);
+                                CheckInstance.DebugLevel = Properties.Settings.Default.DebugLevel;
                                 // This is a random default in the range 1 to 999998, because the
                                 // upper bound of Next is exclusive. It is replaced when /Pass: is
                                 // given.
-                                strOrg.Pass = new Random().Next(1, 999999);
+                                CheckInstance.Pass = new Random().Next(1, 999999);
                                 // Server mode always uses WMIMODE and ignores the configured
                                 // ScriptMode.
-                                strOrg.ScriptMode = "WMIMODE";
+                                CheckInstance.ScriptMode = "WMIMODE";
 
-                                if (!string.IsNullOrWhiteSpace(strServer)) { strOrg.strComputer = strServer; }
-                                if (!string.IsNullOrWhiteSpace(strUser)) { strOrg.strUser = strUser; }
-                                if (!string.IsNullOrWhiteSpace(strPassword)) { strOrg.strPassword = strPassword; }
-                                if (!string.IsNullOrWhiteSpace(strDomain)) { strOrg.strDomain = strDomain; }
-                                if (!string.IsNullOrWhiteSpace(strPass)) { strOrg.Pass = strPass; }
-                                strOrg.bTargeted = bTargetted;
+                                if (!string.IsNullOrWhiteSpace(strServer)) { CheckInstance.strComputer = strServer; }
+                                if (!string.IsNullOrWhiteSpace(strUser)) { CheckInstance.strUser = strUser; }
+                                if (!string.IsNullOrWhiteSpace(strPassword)) { CheckInstance.strPassword = strPassword; }
+                                if (!string.IsNullOrWhiteSpace(strDomain)) { CheckInstance.strDomain = strDomain; }
+                                if (!string.IsNullOrWhiteSpace(strPass)) { CheckInstance.Pass = strPass; }
+                                CheckInstance.bTargeted = bTargetted;
                                 // A machine counts as done when a marker file exists under either
                                 // its name as given or its shortened name. The path is "<exe
                                 // folder>\<OutputFolder>\<name><prefix>Done". Both lookups must
                                 // miss before the server is checked, so a rerun skips finished
                                 // machines.
-                                if (!File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\" + Properties.Settings.Default.OutputFolder + @"\" + strOrg.strComputer + Properties.Settings.Default.prefix + "Done")) {
-                                    if (!File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\" + Properties.Settings.Default.OutputFolder + @"\" + ToolBox.ShortenMachineName(strOrg.strComputer) + Properties.Settings.Default.prefix + "Done"))
+                                if (!File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\" + Properties.Settings.Default.OutputFolder + @"\" + CheckInstance.strComputer + Properties.Settings.Default.prefix + "Done")) {
+                                    if (!File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\" + Properties.Settings.Default.OutputFolder + @"\" + ToolBox.ShortenMachineName(CheckInstance.strComputer) + Properties.Settings.Default.prefix + "Done"))
                                     {
-                                        strOrg.CheckServer();
+                                        CheckInstance.CheckServer();
                                     }
                                 }
                             }
