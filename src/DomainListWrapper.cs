@@ -12,19 +12,19 @@ namespace Lanlavia
     public class DomainListWrapper
     {
         private Utility _UtilityInstance;
-        private string _n;
+        private string _domain;
         private CountdownEvent _finished;
-        public DomainListWrapper(string n, CountdownEvent finished)
+        public DomainListWrapper(string domain, CountdownEvent finished)
         {
             _UtilityInstance = new Utility();
             _finished = finished;
-            _n = n;
+            _domain = domain;
         }
-        public DomainListWrapper(string n, CountdownEvent finished, Utility UtilityInstance)
+        public DomainListWrapper(string domain, CountdownEvent finished, Utility UtilityInstance)
         {
             _UtilityInstance = UtilityInstance;
             _finished = finished;
-            _n = n;
+            _domain = domain;
         }
         /// <summary>
         /// Signal runs when the query ends, also after a failure has been logged, so that no one
@@ -34,7 +34,7 @@ namespace Lanlavia
         {
             try
             {
-                _UtilityInstance.QueryDomainsAndTrustsFromSingleDomain(_n);
+                _UtilityInstance.QueryDomainsAndTrustsFromSingleDomain(_domain);
             }
             catch (Exception e)
             {
@@ -73,9 +73,9 @@ namespace Lanlavia
                 }
             }
         }
-        public string N
+        public string Domain
         {
-            get { return _n; }
+            get { return _domain; }
         }
     }
 }

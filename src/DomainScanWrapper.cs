@@ -13,19 +13,19 @@ namespace Lanlavia
     public class DomainScanWrapper
     {
         private Utility _UtilityInstance;
-        private string _n;
+        private string _ldapPath;
         private CountdownEvent _finished;
-        public DomainScanWrapper(string n, CountdownEvent finished)
+        public DomainScanWrapper(string ldapPath, CountdownEvent finished)
         {
             _UtilityInstance = new Utility();
             _finished = finished;
-            _n = n;
+            _ldapPath = ldapPath;
         }
-        public DomainScanWrapper(string n, CountdownEvent finished, Utility UtilityInstance)
+        public DomainScanWrapper(string ldapPath, CountdownEvent finished, Utility UtilityInstance)
         {
             _UtilityInstance = UtilityInstance;
             _finished = finished;
-            _n = n;
+            _ldapPath = ldapPath;
         }
         /// <summary>
         /// The event is signalled when the search ends. If the search throws, the exception is
@@ -35,9 +35,9 @@ namespace Lanlavia
         {
             try
             {
-                // _n is passed as the DirectoryEntry path, so it must be a path the directory
-                // service accepts.
-                _UtilityInstance.SearchForComputers(new DirectoryEntry(_n));
+                // _ldapPath is passed as the DirectoryEntry path, so it must be a path the
+                // directory service accepts.
+                _UtilityInstance.SearchForComputers(new DirectoryEntry(_ldapPath));
             }
             catch (Exception e)
             {
@@ -45,9 +45,9 @@ namespace Lanlavia
             }
             _finished.Signal();
         }
-        public string N
+        public string LdapPath
         {
-            get { return _n; }
+            get { return _ldapPath; }
         }
         /// <summary>
         /// Appends the exception to "&lt;exe folder&gt;\&lt;OutputFolder&gt;\&lt;machine's
