@@ -23,7 +23,7 @@ namespace Lanlavia
         public int Under31DaysCount;
         public bool CombineOSQL = Properties.Settings.Default.bCombineOSQL;
         public bool CombineDNS = Properties.Settings.Default.bCombineDNS;
-        public int bScanScope;
+        public int ScanScope;
         public bool Targeted;
         public bool CSVDEOnly;
         // The credentials the Login page takes for the checks.

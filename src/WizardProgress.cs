@@ -66,7 +66,7 @@ namespace Lanlavia
         {
             Utility ToolBox = Program.ToolBox;
             string strDomain = IPGlobalProperties.GetIPGlobalProperties().DomainName;
-            if (ToolBox.bScanScope == 3)
+            if (ToolBox.ScanScope == 3)
             {
                 // A directory query that never returns would hold the wait, so each wait has a
                 // time limit.
@@ -80,11 +80,11 @@ namespace Lanlavia
                 }
                 SearchDomains(Domains);
             }
-            else if (ToolBox.bScanScope == 2)
+            else if (ToolBox.ScanScope == 2)
             {
                 SearchDomains(new List<string> { strDomain });
             }
-            else if (ToolBox.bScanScope == 1)
+            else if (ToolBox.ScanScope == 1)
             {
                 // Windows' WinNT provider lists the workgroup's computers; Mono has none.
                 foreach (DirectoryEntry Child in new DirectoryEntry("WinNT://" + Environment.UserDomainName).Children)
@@ -97,7 +97,7 @@ namespace Lanlavia
                 ToolBox.ServerListUpdated = true;
             }
 
-            if (ToolBox.bScanScope > 0)
+            if (ToolBox.ScanScope > 0)
             {
                 ToolBox.SetComputerList();
             }

@@ -55,26 +55,26 @@ namespace Lanlavia
                 }
 
                 // A machine list or a local scan takes its targets from the file or this host, so
-                // the combine flags are cleared and bScanScope is 0; the directory scopes use 3, 2
+                // the combine flags are cleared and ScanScope is 0; the directory scopes use 3, 2
                 // and 1.
                 Program.ToolBox.CombineOSQL = false;
                 Program.ToolBox.CombineDNS = false;
-                Program.ToolBox.bScanScope = 0;
+                Program.ToolBox.ScanScope = 0;
             }
             else if (Forest.Checked)
             {
                 Program.Scope = "Forest";
-                Program.ToolBox.bScanScope = 3;
+                Program.ToolBox.ScanScope = 3;
             }
             else if (Domain.Checked)
             {
                 Program.Scope = "Domain";
-                Program.ToolBox.bScanScope = 2;
+                Program.ToolBox.ScanScope = 2;
             }
             else if (Workgroup.Checked)
             {
                 Program.Scope = "Workgroup";
-                Program.ToolBox.bScanScope = 1;
+                Program.ToolBox.ScanScope = 1;
             }
             else if (Local.Checked)
             {
@@ -94,7 +94,7 @@ namespace Lanlavia
                 }
 
                 Program.ToolBox.CombineOSQL = false;
-                Program.ToolBox.bScanScope = 0;
+                Program.ToolBox.ScanScope = 0;
             }
 
             // Active-Directory-only scans go straight to Progress; every other scan goes to Login

@@ -260,7 +260,7 @@ namespace Lanlavia.Tests
         public void WorkgroupEndsInTheExceptionLogUnderMono()
         {
             Choose("Workgroup");
-            Assert.Equal(1, Program.ToolBox.bScanScope);
+            Assert.Equal(1, Program.ToolBox.ScanScope);
             Progress();
             Assert.True(Output.Has(Lab.Domain, "Exception.log"));
             Assert.Empty(Program.ToolBox.ComputerList);
