@@ -103,9 +103,8 @@ namespace Lanlavia
                     // sees an item either still queued or already running.
                     _threads.Add(item, Thread.CurrentThread);
                 }
-                ExecutionContext ctx = item.Context;
                 // Runs the callback with the context captured at queue time.
-                ExecutionContext.Run(ctx, delegate { item.Callback(item.State); }, null);
+                ExecutionContext.Run(item.Context, delegate { item.Callback(item.State); }, null);
             }
             finally
             {
