@@ -135,13 +135,13 @@ namespace Lanlavia
         /// </summary>
         public void SetComputerList()
         {
-            SetComputerList(ServerListUpdated ? new ConcurrentBag<string>(DirectoryList.Concat(NoOSList)) : DirectoryList);
+            SetComputerList(ServerListUpdated ? DirectoryList.Concat(NoOSList) : DirectoryList);
         }
 
         /// <summary>
         /// ComputerList becomes the names in Computers, trimmed, without blank entries or repeats.
         /// </summary>
-        public void SetComputerList(ConcurrentBag<string> Computers)
+        public void SetComputerList(IEnumerable<string> Computers)
         {
             ComputerList = Computers.Select(c => c.Trim()).Where(c => c.Length > 0).Distinct(StringComparer.InvariantCultureIgnoreCase).ToList();
         }
